@@ -1,30 +1,30 @@
-using PELDERIX.Form.Control;
+using FA.Form.Control;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using PELDERIX.Global;
+using FA.Global;
 namespace voucher
 {
 	/// <summary>
 	/// Summary description for frmDataFilter.
 	/// </summary>
-	public class frmDataFilter : PELDERIX.Form.Control.FAForm
+	public class frmDataFilter : FA.Form.Control.FAForm
 	{
-		private PELDERIX.Form.Control.FAButton cmdCancel;
-		private PELDERIX.Form.Control.FAButton cmdOk;
-		private PELDERIX.Form.Control.FAGroupBox faGroupBox1;
-		private PELDERIX.Form.Control.FALabel faLabel1;
-		private PELDERIX.Form.Control.FALabel faLabel2;
-		private PELDERIX.Form.Control.FALabel lblten_kh;
-		private PELDERIX.Form.Control.FALabel faLabel3;
-		private PELDERIX.Form.Control.FADateTime txtngay_ct2;
-		private PELDERIX.Form.Control.FADateTime txtngay_ct1;
-		private PELDERIX.Form.Control.FATextBox txtso_dh;
-		private PELDERIX.Form.Control.FATextBox txtma_kh;
-		private PELDERIX.Form.Control.FATextBox txtma_dvcs;
-		private PELDERIX.Form.Control.FALabel lblten_dvcs;
-		private PELDERIX.Form.Control.FALabel faLabel4;
+		private FA.Form.Control.FAButton cmdCancel;
+		private FA.Form.Control.FAButton cmdOk;
+		private FA.Form.Control.FAGroupBox faGroupBox1;
+		private FA.Form.Control.FALabel faLabel1;
+		private FA.Form.Control.FALabel faLabel2;
+		private FA.Form.Control.FALabel lblten_kh;
+		private FA.Form.Control.FALabel faLabel3;
+		private FA.Form.Control.FADateTime txtngay_ct2;
+		private FA.Form.Control.FADateTime txtngay_ct1;
+		private FA.Form.Control.FATextBox txtso_dh;
+		private FA.Form.Control.FATextBox txtma_kh;
+		private FA.Form.Control.FATextBox txtma_dvcs;
+		private FA.Form.Control.FALabel lblten_dvcs;
+		private FA.Form.Control.FALabel faLabel4;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -40,7 +40,7 @@ namespace voucher
 
 		private void frmDataFilter_Load(object sender, EventArgs e)
 		{
-			PELDERIX.Form.LookUpLib lookup1 = new  PELDERIX.Form.LookUpLib(txtma_kh, lblten_kh, false, true, "cc_yn = 1", "dmkh");
+			FA.Form.LookUpLib lookup1 = new  FA.Form.LookUpLib(txtma_kh, lblten_kh, false, true, "cc_yn = 1", "dmkh");
 
 			txtma_kh.Value=voucher.ma_ncc_loc;
 			txtso_dh.Value=voucher.so_dh_loc;
@@ -64,11 +64,11 @@ namespace voucher
 
 		private void cmdOk_Click(object sender, System.EventArgs e)
 		{
-			voucher.ngay_ct_1_loc= PELDERIX.Global.Public.Get_DateTime(txtngay_ct1.Value);
-			voucher.ngay_ct_2_loc= PELDERIX.Global.Public.Get_DateTime(txtngay_ct2.Value);
-			voucher.ma_dvcs_loc=PELDERIX.Global.Public.Get_String(txtma_dvcs.Value);
-			voucher.ma_ncc_loc=PELDERIX.Global.Public.Get_String(txtma_kh.Value);
-			voucher.so_dh_loc=PELDERIX.Global.Public.Get_String(txtso_dh.Value);
+			voucher.ngay_ct_1_loc= FA.Global.Public.Get_DateTime(txtngay_ct1.Value);
+			voucher.ngay_ct_2_loc= FA.Global.Public.Get_DateTime(txtngay_ct2.Value);
+			voucher.ma_dvcs_loc=FA.Global.Public.Get_String(txtma_dvcs.Value);
+			voucher.ma_ncc_loc=FA.Global.Public.Get_String(txtma_kh.Value);
+			voucher.so_dh_loc=FA.Global.Public.Get_String(txtso_dh.Value);
 
 		}
 
@@ -96,20 +96,20 @@ namespace voucher
 		/// </summary>
 		private void InitializeComponent()
 		{
-			this.cmdCancel = new PELDERIX.Form.Control.FAButton();
-			this.cmdOk = new PELDERIX.Form.Control.FAButton();
-			this.faGroupBox1 = new PELDERIX.Form.Control.FAGroupBox();
-			this.txtma_dvcs = new PELDERIX.Form.Control.FATextBox();
-			this.txtma_kh = new PELDERIX.Form.Control.FATextBox();
-			this.txtso_dh = new PELDERIX.Form.Control.FATextBox();
-			this.lblten_dvcs = new PELDERIX.Form.Control.FALabel();
-			this.txtngay_ct2 = new PELDERIX.Form.Control.FADateTime();
-			this.faLabel4 = new PELDERIX.Form.Control.FALabel();
-			this.lblten_kh = new PELDERIX.Form.Control.FALabel();
-			this.faLabel3 = new PELDERIX.Form.Control.FALabel();
-			this.txtngay_ct1 = new PELDERIX.Form.Control.FADateTime();
-			this.faLabel2 = new PELDERIX.Form.Control.FALabel();
-			this.faLabel1 = new PELDERIX.Form.Control.FALabel();
+			this.cmdCancel = new FA.Form.Control.FAButton();
+			this.cmdOk = new FA.Form.Control.FAButton();
+			this.faGroupBox1 = new FA.Form.Control.FAGroupBox();
+			this.txtma_dvcs = new FA.Form.Control.FATextBox();
+			this.txtma_kh = new FA.Form.Control.FATextBox();
+			this.txtso_dh = new FA.Form.Control.FATextBox();
+			this.lblten_dvcs = new FA.Form.Control.FALabel();
+			this.txtngay_ct2 = new FA.Form.Control.FADateTime();
+			this.faLabel4 = new FA.Form.Control.FALabel();
+			this.lblten_kh = new FA.Form.Control.FALabel();
+			this.faLabel3 = new FA.Form.Control.FALabel();
+			this.txtngay_ct1 = new FA.Form.Control.FADateTime();
+			this.faLabel2 = new FA.Form.Control.FALabel();
+			this.faLabel1 = new FA.Form.Control.FALabel();
 			this.faGroupBox1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.txtma_dvcs)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.txtma_kh)).BeginInit();

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using System.Windows.Forms;
-using PELDERIX.Global;
+using FA.Global;
 
 namespace PELDERIX.Data
 {
