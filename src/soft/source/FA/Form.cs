@@ -58,7 +58,7 @@ namespace FA.Form
             {
                 string value = Public.Get_String(textBox.Value);
                 if (value == "") label.Value = "";
-                if (value == Public.Get_String(textBox.OldValue) && value != "") return;
+                if (value == "" || value == Public.Get_String(textBox.OldValue)) return;
                 DataRowView found = Find(value, emptyAllowed, showList, filter, table, true);
                 if (found == null) return;
                 textBox.Value = found["ma_" + table.Substring(2)];

@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using FA.Form.Control;
 using FA.Global;
@@ -110,6 +112,19 @@ namespace voucherlib
                     yield return control;
                 foreach (System.Windows.Forms.Control child in DataEntryControls(control)) yield return child;
             }
+        }
+
+        /// <summary>Validates the focused control as leaving it would, so that its value goes into the row
+        /// (what Form.Validate() does in WinForms; Mono does not implement it).</summary>
+        private static bool ValidateActive()
+        {
+            System.Windows.Forms.Control active = frmVoucher.ActiveControl;
+            if (active == null) return true;
+            CancelEventArgs e = new CancelEventArgs();
+            BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(System.Windows.Forms.Control).GetMethod("OnValidating", flags).Invoke(active, new object[] { e });
+            if (!e.Cancel) typeof(System.Windows.Forms.Control).GetMethod("OnValidated", flags).Invoke(active, new object[] { EventArgs.Empty });
+            return !e.Cancel;
         }
 
         /// <summary>Shows the values of the current row in the bound controls.</summary>
@@ -227,7 +242,6 @@ namespace voucherlib
 
         public void New()
         {
-            frmVoucher.Validate();
             M_MODE = 'A';
             cmPh.AddNew();
             DataRowView row = (DataRowView)cmPh.Current;
@@ -254,7 +268,7 @@ namespace voucherlib
 
         public void Save()
         {
-            frmVoucher.Validate();
+            if (!ValidateActive()) return;
             cmPh.EndCurrentEdit();
             if (actionCombo != null && actionCombo.SelectedValue != null) drvPh["status"] = actionCombo.SelectedValue;
             if ((bool)CallForm("Save"))
