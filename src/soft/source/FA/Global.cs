@@ -155,6 +155,7 @@ namespace FA.Global
                     if (Login(user.Text, password.Text)) return true;
                     Msg.Alert(english ? "Wrong user or password." : "Sai tên người dùng hoặc mật khẩu.", dialog.Text);
                     password.Text = "";
+                    dialog.ActiveControl = password;
                 }
                 return false;
             }
