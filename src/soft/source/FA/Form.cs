@@ -116,12 +116,11 @@ namespace FA.Form
     {
         private static readonly string[] Commands = { "New", "Copy", "Edit", "Delete", "Save", "Cancel", "Search", "", "Print", "", "First", "Previous", "Next", "Last", "Exit" };
         private readonly System.Windows.Forms.Form form;
-        private readonly string sysid;
 
+        /// <summary>The menu of the form; its captions are the system messages 900-914 and 920.</summary>
         public MenuLib(System.Windows.Forms.Form form, string sysid)
         {
             this.form = form;
-            this.sysid = sysid;
         }
 
         public void AddMenuToForm()
