@@ -313,6 +313,7 @@ namespace voucherlib
 
         public void Exit()
         {
+            FinishedLoad = false; // Mono validates every field on close: no lookups then
             frmVoucher.Close();
         }
     }
