@@ -17,9 +17,15 @@ namespace FA.Global
         public static string M_LAN = "V";
         public static string SysID = "";
 
+        private static KeyValueConfigurationCollection settings;
+
         private static KeyValueConfigurationCollection Settings
         {
-            get { return ConfigurationManager.OpenExeConfiguration(typeof(Public).Assembly.Location).AppSettings.Settings; }
+            get
+            {
+                if (settings == null) settings = ConfigurationManager.OpenExeConfiguration(typeof(Public).Assembly.Location).AppSettings.Settings;
+                return settings;
+            }
         }
 
         public static string ConnectionString
@@ -197,8 +203,7 @@ namespace FA.Global
         public static string Str(string name)
         {
             if (values == null) values = Message.Load("SELECT name, value, value FROM options");
-            string value;
-            return values.TryGetValue(name.ToUpper(), out value) ? value : "";
+            return Message.Find(values, name);
         }
     }
 
@@ -213,6 +218,12 @@ namespace FA.Global
         }
 
         public static string Str(string id)
+        {
+            return Find(texts, id);
+        }
+
+        /// <summary>The text of an id (any case), "" when there is none.</summary>
+        internal static string Find(Dictionary<string, string> texts, string id)
         {
             string text;
             return texts.TryGetValue(id.ToUpper(), out text) ? text : "";
@@ -237,8 +248,7 @@ namespace FA.Global
         public static string Str(string id)
         {
             if (texts == null) texts = Message.Load("SELECT id, text_v, text_e FROM messages WHERE sysid = 'SYS'");
-            string text;
-            return texts.TryGetValue(id.ToUpper(), out text) ? text : "";
+            return Message.Find(texts, id);
         }
     }
 

@@ -97,20 +97,11 @@ namespace voucherlib
             bool notFirst = rows && posPh > 0, notLast = rows && posPh < cmPh.Count - 1;
             curMenuItemEnableState = new BitArray(new bool[] { view, rows, rows, rows, !view, !view, view, true, rows, true, notFirst, notFirst, notLast, notLast, view });
             CallForm("vCaptionRefresh");
-            foreach (System.Windows.Forms.Control control in DataEntryControls(frmVoucher))
+            foreach (System.Windows.Forms.Control control in AllControls(frmVoucher).Where(c =>
+                (c.Name.StartsWith("txt") || c.Name.StartsWith("cbo")) && (c is TextBoxBase || c is ComboBox)))
             {
                 if (control is TextBoxBase) ((TextBoxBase)control).ReadOnly = view;
                 else if (view) control.Enabled = false;
-            }
-        }
-
-        private static IEnumerable<System.Windows.Forms.Control> DataEntryControls(System.Windows.Forms.Control parent)
-        {
-            foreach (System.Windows.Forms.Control control in parent.Controls)
-            {
-                if ((control.Name.StartsWith("txt") || control.Name.StartsWith("cbo")) && (control is TextBoxBase || control is ComboBox))
-                    yield return control;
-                foreach (System.Windows.Forms.Control child in DataEntryControls(control)) yield return child;
             }
         }
 
