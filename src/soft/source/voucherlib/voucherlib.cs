@@ -58,13 +58,9 @@ namespace voucherlib
         public static void VoucherInit(bool first)
         {
             ListDataViews = ListTableNames.Select(name => new DataView(dsVoucher.Tables[name])).ToArray();
-            if (cmPh != null)
-            {
-                cmPh.PositionChanged -= cmPh_PositionChanged;
-                cmPh.CurrentChanged -= cmPh_PositionChanged;
-            }
+            // CurrentChanged comes with every change of position, and also when a delete puts another row in place
+            if (cmPh != null) cmPh.CurrentChanged -= cmPh_PositionChanged;
             cmPh = (CurrencyManager)frmVoucher.BindingContext[ListDataViews[0]];
-            cmPh.PositionChanged += cmPh_PositionChanged;
             cmPh.CurrentChanged += cmPh_PositionChanged;
             cmPh.Position = cmPh.Count - 1;
             if (!first) cmPh_PositionChanged(null, null);
