@@ -45,9 +45,6 @@ $$ LANGUAGE sql IMMUTABLE;
 -- posts one voucher: its ledger row is written anew, and ledger rows of vouchers that are gone are dropped
 CREATE FUNCTION postqc4(p_stt_rec varchar) RETURNS void AS $$
 BEGIN
-    IF NOT EXISTS (SELECT 1 FROM phqc4 WHERE stt_rec = p_stt_rec) THEN
-        RAISE EXCEPTION 'voucher % does not exist', p_stt_rec;
-    END IF;
     DELETE FROM ctqc4 WHERE stt_rec = p_stt_rec OR stt_rec NOT IN (SELECT stt_rec FROM phqc4);
     INSERT INTO ctqc4 (stt_rec, ma_ct, ma_dvcs, so_ct, ngay_ct, ma_kh, ma_nv, ma_vt, ngay_danh_gia, diem)
         SELECT stt_rec, ma_ct, ma_dvcs, so_ct, ngay_ct, ma_kh, ma_nv, ma_vt, ngay_danh_gia, diem FROM phqc4 WHERE stt_rec = p_stt_rec;
@@ -75,7 +72,7 @@ INSERT INTO rights VALUES (2, 'QC4Tran', false, true);
 INSERT INTO options VALUES
     ('M_MA_NT0', 'VND'),
     ('M_SURE_DELE', 'Bạn có chắc chắn muốn xóa chứng từ này không?'),
-    ('M_SURE_POST', 'Không chuyển được sổ cái. OK: hủy việc lưu, Cancel: vẫn lưu.'),
+    ('M_SURE_POST', 'Không chuyển được sổ cái. OK: quay lại chứng từ đang sửa (Lưu lại hoặc Hủy), Cancel: giữ bản đã lưu, không có sổ cái.'),
     ('m_process', 'Đang xử lý...');
 INSERT INTO messages VALUES
     ('QC4Tran', '000', 'Đánh giá nhà cung cấp định kỳ', 'Periodic supplier evaluation'),

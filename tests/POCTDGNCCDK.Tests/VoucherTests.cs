@@ -145,6 +145,15 @@ namespace POCTDGNCCDK.Tests
                 Assert.Equal(0L, App.Sql("SELECT count(*) FROM phqc4 WHERE stt_rec = 'CTYQC40000003'"));
                 Assert.Equal(0L, App.Sql("SELECT count(*) FROM ctqc4 WHERE stt_rec = 'CTYQC40000003'"));
                 Assert.Equal(2, vl.cmPh.Count);
+                // down to the only voucher, then none: no ledger error after Yes, no ledger row, empty fields
+                app.Answers.Enqueue("Yes");
+                App.Click("Delete");
+                app.Answers.Enqueue("Yes");
+                App.Click("Delete");
+                Assert.Equal(4, app.Messages.Count);
+                Assert.Equal(0L, App.Sql("SELECT count(*) FROM ctqc4 WHERE ma_dvcs = 'CTY'"));
+                Assert.Equal("", App.Find<Control>(window, "txtma_kh").Text);
+                App.Click("Exit"); // Mono validates every field when the X button closes the window: empty codes would open their lists
             }, "QC4");
         }
 

@@ -81,6 +81,8 @@ namespace voucherlib
                 Ma_Nt = Public.Get_String(drvPh["ma_nt"]);
                 if (actionCombo != null) actionCombo.SelectedValue = drvPh["status"];
             }
+            else // no voucher left: the bound fields show empty, as at a start with none
+                foreach (Binding binding in cmPh.Bindings) TypeDescriptor.GetProperties(binding.Control)[binding.PropertyName].SetValue(binding.Control, null);
             CallForm("vTextRefresh");
             CallForm("UpdateTotal");
             vlib.RefreshState();
