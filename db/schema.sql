@@ -3,6 +3,8 @@ DROP VIEW IF EXISTS columns;
 DROP TABLE IF EXISTS phqc4, ctqc4, phdgnccfile, dmkh, dmvt, dmdvcs, dmct, dmttct, users, rights, messages, options CASCADE;
 DROP FUNCTION IF EXISTS inlist(text, text);
 DROP FUNCTION IF EXISTS postqc4(varchar);
+-- crypt() and gen_salt(): salted bcrypt hashes of the users' passwords
+CREATE EXTENSION IF NOT EXISTS pgcrypto;
 
 -- vouchers
 CREATE TABLE phqc4 (
@@ -28,7 +30,7 @@ CREATE TABLE dmct (ma_ct varchar(3) PRIMARY KEY, ten_ct varchar(128), so_ct varc
 CREATE TABLE dmttct (ma_ct varchar(3), status varchar(1), statusname varchar(64), statusname2 varchar(64), PRIMARY KEY (ma_ct, status));
 
 -- users, rights, texts and options of the framework
-CREATE TABLE users (id integer PRIMARY KEY, name varchar(32) UNIQUE, password varchar(32), is_admin boolean, ma_dvcs varchar(8), units varchar(256));
+CREATE TABLE users (id integer PRIMARY KEY, name varchar(32) UNIQUE, password varchar(60), is_admin boolean, ma_dvcs varchar(8), units varchar(256));
 CREATE TABLE rights (user_id integer, sysid varchar(16), read boolean, edit boolean, PRIMARY KEY (user_id, sysid));
 CREATE TABLE messages (sysid varchar(16), id varchar(8), text_v varchar(256), text_e varchar(256), PRIMARY KEY (sysid, id));
 CREATE TABLE options (name varchar(32) PRIMARY KEY, value varchar(256));
@@ -67,7 +69,7 @@ INSERT INTO phqc4 VALUES
     ('CN1QC40000004', 'QC4', 'CN1', '4', '2026-12-03', '2026-12-03', 'VND', 1, 'NCC01', 'Đỗ Quang Huy', '20 Láng Hạ, Hà Nội', '024 3562 3456', 'Đánh giá chi nhánh', 'NV02', '2026-12-03', 'VT01', '2', '', '0', 1);
 SELECT postqc4(stt_rec) FROM phqc4;
 
-INSERT INTO users VALUES (1, 'admin', md5('admin'), true, 'CTY', 'CTY,CN1'), (2, 'user', md5('user'), false, 'CTY', 'CTY');
+INSERT INTO users VALUES (1, 'admin', crypt('admin', gen_salt('bf')), true, 'CTY', 'CTY,CN1'), (2, 'user', crypt('user', gen_salt('bf')), false, 'CTY', 'CTY');
 INSERT INTO rights VALUES (2, 'QC4Tran', false, true);
 INSERT INTO options VALUES
     ('M_MA_NT0', 'VND'),

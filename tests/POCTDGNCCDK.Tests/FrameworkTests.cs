@@ -15,12 +15,13 @@ namespace POCTDGNCCDK.Tests
     public class FrameworkTests
     {
         [Fact]
-        public void Login_WrongPasswordSaysSoAndAsksAgain_CancelEndsTheProgram()
+        public void Login_WrongPasswordSaysSoAndAsksAgain_CancelEndsTheProgram_PasswordsAreNotPlainMd5()
         {
             App app = new App("admin", "wrong");
             app.Run(window => { }, "QC4");
             Assert.Equal(new[] { "Sai tên người dùng hoặc mật khẩu." }, app.Messages);
             Assert.Null(app.Window);
+            Assert.NotEqual(App.Sql("SELECT md5('admin')"), App.Sql("SELECT password FROM users WHERE name = 'admin'"));
         }
 
         [Fact]

@@ -96,7 +96,7 @@ namespace POCTDGNCCDK.Tests
         }
 
         [Fact]
-        public void AttachFile_InEditModeStoresTheChosenFile_InViewModeDoesNothing()
+        public void AttachFile_InEditModeStoresTheChosenFile_InViewModeDoesNothing_AFailedWriteKeepsTheOldFile()
         {
             string file = Path.Combine(Path.GetTempPath(), "bien_ban_danh_gia.txt");
             File.WriteAllText(file, "Biên bản đánh giá");
@@ -120,6 +120,16 @@ namespace POCTDGNCCDK.Tests
                 Assert.Equal("bien_ban_danh_gia.txt", App.Find<Control>(window, "txtdinh_kem_file").Text);
                 App.Click("Save");
                 Assert.Equal("bien_ban_danh_gia.txt", App.Sql("SELECT dinh_kem_file FROM phqc4 WHERE stt_rec = 'CTYQC40000003'"));
+
+                App.Sql("ALTER TABLE phdgnccfile ADD CHECK (filename <> 'khac.txt')");
+                byte[] stored = File.ReadAllBytes(file);
+                file = Path.Combine(Path.GetTempPath(), "khac.txt");
+                File.WriteAllText(file, "Khác");
+                App.Click("Edit");
+                attach.PerformClick();
+                Assert.StartsWith("Không thể lưu được file : " + file, Assert.Single(app.Messages));
+                Assert.Equal(stored, App.Sql("SELECT filebin FROM phdgnccfile WHERE stt_rec = 'CTYQC400000031'"));
+                Assert.Equal("bien_ban_danh_gia.txt", App.Find<Control>(window, "txtdinh_kem_file").Text);
             }, "QC4");
         }
 

@@ -208,7 +208,7 @@ namespace POCTDGNCCDK.Tests
         }
 
         [Fact]
-        public void PostFailure_AsksM_SURE_POST_OkReportsTheSaveAsFailed_CancelKeepsIt()
+        public void PostFailure_AsksM_SURE_POST_OkReportsTheSaveAsFailed_CancelKeepsIt_AFailedWriteIsNotPosted()
         {
             App app = new App();
             App.Sql("CREATE OR REPLACE FUNCTION postqc4(p_stt_rec varchar) RETURNS void AS $$ BEGIN RAISE EXCEPTION 'closed'; END $$ LANGUAGE plpgsql");
@@ -224,6 +224,13 @@ namespace POCTDGNCCDK.Tests
                 App.Click("Save");
                 Assert.Equal('U', vl.M_MODE);
                 Assert.Equal("Chưa chuyển sổ", App.Sql("SELECT dien_giai FROM phqc4 WHERE stt_rec = 'CTYQC40000003'"));
+
+                App.Sql("ALTER TABLE phqc4 ADD CHECK (dien_giai <> 'Sai')");
+                App.Click("Edit");
+                Type(window, "txtDien_giai", "Sai");
+                App.Click("Save");
+                Assert.Contains("phqc4_dien_giai_check", Assert.Single(app.Messages.GetRange(2, app.Messages.Count - 2)));
+                Assert.Equal('E', vl.M_MODE);
             }, "QC4");
         }
     }

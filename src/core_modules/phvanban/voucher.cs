@@ -303,40 +303,45 @@ namespace voucher
             DialogResult dlgResult = openFileDialog1.ShowDialog();
             if(dlgResult == DialogResult.OK)
             {
-                // thực hiện mở và ghi dữ liệu vào csdl
-                if (_imgConnection.State == ConnectionState.Closed)
-                    _imgConnection.Open();
-                string ma_dm = Public.Get_String(voucherlib.voucherlib.curVoucherID) + "1";
-                dbParam.key_column_value = ma_dm;
-                string FilePath = openFileDialog1.FileName;
-                byte[] Image = File.ReadAllBytes(FilePath);
-                dbParam.pict_value = Image;
-
-
-                voucherlib.voucherlib.drvPh["dinh_kem_file"] = (voucherlib.voucherlib.frmVoucher as voucher).txtdinh_kem_file.Value = openFileDialog1.SafeFileName;
-
-                // insert ảnh vào csdl
-                string strSQL = "INSERT INTO phdgnccfile(stt_rec, filename, filebin) VALUES (@stt_rec, @filename, @filebin)";
-                NpgsqlCommand cmd = new NpgsqlCommand(strSQL, _imgConnection);
-                cmd.Parameters.Add(new NpgsqlParameter("@stt_rec", DbType.String)).Value = ma_dm;
-                cmd.Parameters.Add(new NpgsqlParameter("@filename", DbType.String)).Value = openFileDialog1.SafeFileName;
-                cmd.Parameters.Add(new NpgsqlParameter("@filebin", DbType.Binary)).Value = Image;
-
-                // xóa ảnh cũ trước khi lưu
-                NpgsqlCommand cmdDelete = new NpgsqlCommand("DELETE FROM phdgnccfile WHERE stt_rec = @stt_rec", _imgConnection);
-                cmdDelete.Parameters.Add(new NpgsqlParameter("@stt_rec", DbType.String)).Value = ma_dm;
                 try
                 {
+                    // thực hiện mở và ghi dữ liệu vào csdl
+                    if (_imgConnection.State == ConnectionState.Closed)
+                        _imgConnection.Open();
+                    string ma_dm = Public.Get_String(voucherlib.voucherlib.curVoucherID) + "1";
+                    dbParam.key_column_value = ma_dm;
+                    string FilePath = openFileDialog1.FileName;
+                    byte[] Image = File.ReadAllBytes(FilePath);
+                    dbParam.pict_value = Image;
+
+                    // insert ảnh vào csdl
+                    string strSQL = "INSERT INTO phdgnccfile(stt_rec, filename, filebin) VALUES (@stt_rec, @filename, @filebin)";
+                    NpgsqlCommand cmd = new NpgsqlCommand(strSQL, _imgConnection);
+                    cmd.Parameters.Add(new NpgsqlParameter("@stt_rec", DbType.String)).Value = ma_dm;
+                    cmd.Parameters.Add(new NpgsqlParameter("@filename", DbType.String)).Value = openFileDialog1.SafeFileName;
+                    cmd.Parameters.Add(new NpgsqlParameter("@filebin", DbType.Binary)).Value = Image;
+
+                    // xóa ảnh cũ trước khi lưu, trong cùng giao dịch với ảnh mới
+                    NpgsqlCommand cmdDelete = new NpgsqlCommand("DELETE FROM phdgnccfile WHERE stt_rec = @stt_rec", _imgConnection);
+                    cmdDelete.Parameters.Add(new NpgsqlParameter("@stt_rec", DbType.String)).Value = ma_dm;
+                    NpgsqlTransaction transaction = _imgConnection.BeginTransaction();
                     cmdDelete.ExecuteNonQuery();
-                }
-                catch { }
 
-                // lưu ảnh mới
-                try
-                {
+                    // lưu ảnh mới
                     cmd.ExecuteNonQuery();
+                    transaction.Commit();
+
+                    voucherlib.voucherlib.drvPh["dinh_kem_file"] = (voucherlib.voucherlib.frmVoucher as voucher).txtdinh_kem_file.Value = openFileDialog1.SafeFileName;
                 }
-                catch { }
+                catch
+                {
+                    // ko lưu được thì giữ file cũ và báo lỗi
+                    MessageBox.Show("Không thể lưu được file : " + openFileDialog1.FileName + "\n" + "Can not save file : " + openFileDialog1.FileName, "Save failed", MessageBoxButtons.OK);
+                }
+                finally
+                {
+                    _imgConnection.Close();
+                }
             }
         }
 

@@ -170,7 +170,7 @@ namespace FA.Global
         /// <summary>Checks user and password against the users table and fills the Session.</summary>
         public static bool Login(string user, string password)
         {
-            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT id, is_admin, ma_dvcs, units FROM users WHERE name = @name AND password = md5(@password)", Public.syscn))
+            using (NpgsqlCommand cmd = new NpgsqlCommand("SELECT id, is_admin, ma_dvcs, units FROM users WHERE name = @name AND password = crypt(@password, password)", Public.syscn))
             {
                 cmd.Parameters.AddWithValue("name", user.Trim());
                 cmd.Parameters.AddWithValue("password", password);

@@ -77,7 +77,7 @@ namespace PELDERIX.Business
 					
                         if (dtMainTable != null) dtData.SaveData(dtMainTable);
 
-                        if (!PELDERIX.Data.PostQC.Post())
+                        if (dtData.Exception == null && !PELDERIX.Data.PostQC.Post())
                         {
                             AffectedRecords = 0;
                             return;

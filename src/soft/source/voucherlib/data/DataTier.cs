@@ -39,7 +39,7 @@ namespace PELDERIX.Data
 
         private void AddRelation(string field, string table, string key)
         {
-            if (joinedFields.Contains(field)) return;
+            if (joinedFields.Exists(joined => joined.EndsWith(" AS " + field))) return;
             string alias = "r" + joins.Count;
             joins.Add(string.Format(" LEFT JOIN {0} {1} ON {1}.ma_{2} = m.{3}", table, alias, table.Substring(2), key));
             joinedFields.Add(string.Format("{0}.ten_{1} AS {2}", alias, table.Substring(2), field));
