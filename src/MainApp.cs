@@ -71,7 +71,7 @@ namespace voucher
                     voucherlib.voucherlib.VoucherInit(true);
                     vlib.frmVoucher_Init(frmVoucher);
 
-                    ((System.Windows.Forms.Control)frmVoucher).Text = FA.Global.Message.Str("000");
+                    frmVoucher.Text = FA.Global.Message.Str("000");
                     voucherlib.voucherlib.ListDataViews[0].RowFilter = "status <> '*'";
                     IsInitComponent = true;
                     System.Windows.Forms.Application.Run(frmVoucher);

@@ -40,7 +40,7 @@ namespace voucher
 
 		private void frmDataFilter_Load(object sender, EventArgs e)
 		{
-			FA.Form.LookUpLib lookup1 = new  FA.Form.LookUpLib(txtma_kh, lblten_kh, false, true, "cc_yn = 1", "dmkh");
+			new FA.Form.LookUpLib(txtma_kh, lblten_kh, false, true, "cc_yn = 1", "dmkh");
 
 			txtma_kh.Value=voucher.ma_ncc_loc;
 			txtso_dh.Value=voucher.so_dh_loc;
@@ -51,9 +51,7 @@ namespace voucher
 		}
 		public static DateTime GetFirstDayOfMonth(DateTime dtInput )
 		{
-			DateTime objFirstDayOfMonth = dtInput;
-			objFirstDayOfMonth = objFirstDayOfMonth.AddDays( -( objFirstDayOfMonth.Day - 1 ) );
-			return objFirstDayOfMonth;
+			return dtInput.AddDays( -( dtInput.Day - 1 ) );
 		}
 
 		

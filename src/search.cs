@@ -82,7 +82,7 @@ namespace voucher
             if (Public.Get_String(txtMa_Vt.Value) != "")
                 filter += string.Format(Strings.GetWordNum(Public.Get_String(txtMa_Vt.Tag), 2, '#'), Public.Get_String(txtMa_Vt.Value).Replace("'", "''"));
 
-            string oldWhere1 = voucherlib.voucherlib.boVoucher.PhWhere;
+            string oldPhWhere = voucherlib.voucherlib.boVoucher.PhWhere;
             int oldFirst = voucherlib.voucherlib.boVoucher.First;
             string oldCtWhere = voucherlib.voucherlib.boVoucher.CtWhere;
 
@@ -100,7 +100,7 @@ namespace voucher
             else
             {
                 Msg.Alert(SysMessage.Str("017"), Text);
-                voucherlib.voucherlib.boVoucher.PhWhere = oldWhere1;
+                voucherlib.voucherlib.boVoucher.PhWhere = oldPhWhere;
                 voucherlib.voucherlib.boVoucher.First = oldFirst;
                 voucherlib.voucherlib.boVoucher.CtWhere = oldCtWhere;
             }

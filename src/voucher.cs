@@ -45,7 +45,7 @@ namespace voucher
         public static DataTable dtImp1;
 
         public static DataRowView drvImp;
-        public static FAGrid gridLooUp1;
+        public static FAGrid gridLookUp1;
 
         public static DateTime ngay_ct1_loc;
         public static DateTime ngay_ct2_loc;
@@ -284,14 +284,14 @@ namespace voucher
                 if (look.drvReturn != null)
                 {
                     tmp = Public.Get_String(look.drvReturn["ma_vt"]);
-                    string ten_kh = Public.Get_String(look.drvReturn["ten_vt"]);
+                    string ten_vt = Public.Get_String(look.drvReturn["ten_vt"]);
                     voucherlib.voucherlib.drvPh["ma_vt"] = (voucherlib.voucherlib.frmVoucher as voucher).txtma_vt.Value = tmp;
-                    voucherlib.voucherlib.drvPh["ten_vt"] = (voucherlib.voucherlib.frmVoucher as voucher).txtten_vt.Value = ten_kh;
+                    voucherlib.voucherlib.drvPh["ten_vt"] = (voucherlib.voucherlib.frmVoucher as voucher).txtten_vt.Value = ten_vt;
                 }
             }
         }
 
-        private void txtdinh_kem_file_Click(object sender, EventArgs e)
+        private void txtdinh_kem_Click(object sender, EventArgs e)
         {
             // nếu đang sửa (M_MODE == 'U') thì ko cho chọn tập tin
             if (voucherlib.voucherlib.M_MODE == 'U')
@@ -345,7 +345,7 @@ namespace voucher
             }
         }
 
-        private void txtdinh_kem_file_Click_1(object sender, EventArgs e)
+        private void txtdinh_kem_file_Click(object sender, EventArgs e)
         {
             string tmp = Public.Get_String((voucherlib.voucherlib.frmVoucher as voucher).txtdinh_kem_file.Value);
 
@@ -384,7 +384,7 @@ namespace voucher
                     File.WriteAllBytes(savePath, imgData);
 
                 // mở nội dung ảnh bằng công cụ mặc định
-                System.Diagnostics.Process file_process = System.Diagnostics.Process.Start(savePath);
+                System.Diagnostics.Process.Start(savePath);
             }
             catch
             {
@@ -670,7 +670,7 @@ namespace voucher
             this.txtdinh_kem_file.Size = new System.Drawing.Size(83, 13);
             this.txtdinh_kem_file.TabIndex = 10;
             this.txtdinh_kem_file.Tag = null;
-            this.txtdinh_kem_file.Click += new System.EventHandler(this.txtdinh_kem_file_Click_1);
+            this.txtdinh_kem_file.Click += new System.EventHandler(this.txtdinh_kem_file_Click);
             // 
             // txtdinh_kem
             // 
@@ -680,7 +680,7 @@ namespace voucher
             this.txtdinh_kem.TabIndex = 9;
             this.txtdinh_kem.Text = "Đính kèm file\r\n";
             this.txtdinh_kem.UseVisualStyleBackColor = true;
-            this.txtdinh_kem.Click += new System.EventHandler(this.txtdinh_kem_file_Click);
+            this.txtdinh_kem.Click += new System.EventHandler(this.txtdinh_kem_Click);
             // 
             // faLabel42
             // 

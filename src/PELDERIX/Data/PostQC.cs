@@ -23,11 +23,11 @@ namespace PELDERIX.Data
         public static bool Post()
         {
 
-            bool blSQLExefire;
+            bool blSQLExecuted;
          
-            blSQLExefire = Sql.SQLExecute(Public.cn, string.Format("SELECT postqc4('{0}')", Convert.ToString((object)voucherlib.voucherlib.curVoucherID).Replace("'", "''")));
+            blSQLExecuted = Sql.SQLExecute(Public.cn, string.Format("SELECT postqc4('{0}')", Convert.ToString(voucherlib.voucherlib.curVoucherID).Replace("'", "''")));
 
-            if (!blSQLExefire)
+            if (!blSQLExecuted)
             {
                 DialogResult result = MessageBox.Show(Options.Str("M_SURE_POST"), "Save Error", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button2);
                 if (result == DialogResult.OK) return false;
