@@ -77,17 +77,17 @@ namespace PELDERIX.Business
 					
                         if (dtMainTable != null) dtData.SaveData(dtMainTable);
 
-                        if (dtData.Exception == null && !PELDERIX.Data.PostQC.Post())
-                        {
-                            AffectedRecords = 0;
-                            return;
-                        }
-							
-
                         if (dtData.Exception != null)
                         {
                             AffectedRecords = 0;
                             throw dtData.Exception;
+                        }
+							
+
+                        if (!PELDERIX.Data.PostQC.Post())
+                        {
+                            AffectedRecords = 0;
+                            return;
                         }
 
 
